@@ -14,5 +14,10 @@ namespace IxreLin.UnitTests
             AreaRegistration.RegisterAllAreas();
             RegisterRoutes(RouteTable.Routes);
         }
+
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            IxreLin.Domain.MvcApplication.RegisterRoutes(routes);
+        }
     }
 }

@@ -37,6 +37,18 @@ namespace IxreLin.UnitTests
             tps[1].TimePunchID.ShouldEqual(5);
         }
 
+        [Test]
+        public void List_Counts_The_Pages()
+        {
+            var controller = new TimePunchesController(UnitTestHelpers.MockTimePunchesRepository(
+                new TimePunch(), new TimePunch(), new TimePunch(), new TimePunch(), new TimePunch()),
+                UnitTestHelpers.MockProjectsRepository());
+            controller.PageSize = 3;
+            var pagingInfo = (PagingInfo) controller.List(2).ViewData["PagingInfo"];
+            pagingInfo.TotalPages.ShouldEqual(2);
+            pagingInfo.CurrentPage.ShouldEqual(2);
+        }
+
        
 
     }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="IxreLin.Domain.MvcApplication" Language="C#" %>
