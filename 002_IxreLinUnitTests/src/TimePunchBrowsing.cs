@@ -40,8 +40,7 @@ namespace IxreLin.UnitTests
         [Test]
         public void List_Counts_The_Pages()
         {
-            var controller = new TimePunchesController(UnitTestHelpers.MockTimePunchesRepository(
-                new TimePunch(), new TimePunch(), new TimePunch(), new TimePunch(), new TimePunch()),
+            var controller = new TimePunchesController(UnitTestHelpers.MockTimePunchesRepository(new TimePunch[5]),
                 UnitTestHelpers.MockProjectsRepository());
             controller.PageSize = 3;
             var pagingInfo = (PagingInfo) controller.List(2).ViewData["PagingInfo"];

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web.Mvc;
 using IxreLin.Domain.Abstact;
 using IxreLin.Domain.Concrete;
+using IxreLin.Domain.Entities;
 using IxreLin.WebUI.Models;
 
 namespace IxreLin.WebUI.Controllers
@@ -13,7 +14,7 @@ namespace IxreLin.WebUI.Controllers
         private IProjectRepository projectsRepository;
         public int PageSize = 3;
 
-        // MVC's default controller factory uses this constructor, with the repositories on the database.
+        // MVC's default controller factory calls this one.
         public TimePunchesController()
             : this(new SqlTimePunchesRepository(ConfigurationManager.ConnectionStrings["IxreLin"].ConnectionString),
                    new SqlProjectsRepository(ConfigurationManager.ConnectionStrings["IxreLin"].ConnectionString))
@@ -32,6 +33,32 @@ namespace IxreLin.WebUI.Controllers
             ViewData["PagingInfo"] = new PagingInfo { TotalItems = timePunches.Count(), ItemsPerPage = PageSize, CurrentPage = page };
             ViewData["Projects"] = projectsRepository.Projects.ToList();
             return View(timePunches.Skip((page - 1) * PageSize).Take(PageSize).ToList());
+        }
+
+        // ID 0 opens the form for a new punch.
+        public ViewResult Edit(int id)
+        {
+            ViewData["Projects"] = timePunchesRepository.Projects.ToList();
+            return View(timePunchesRepository.TimePunches.FirstOrDefault(x => x.TimePunchID == id) ?? new TimePunch());
+        }
+
+        [HttpPost]
+        public ActionResult Edit(TimePunch timePunch)
+        {
+            if (!ModelState.IsValid)
+            {
+                ViewData["Projects"] = timePunchesRepository.Projects.ToList();
+                return View(timePunch);
+            }
+            timePunchesRepository.SaveTimePunch(timePunch);
+            return RedirectToAction("List");
+        }
+
+        [HttpPost]
+        public ActionResult Delete(int id)
+        {
+            timePunchesRepository.DeleteTimePunch(timePunchesRepository.TimePunches.First(x => x.TimePunchID == id));
+            return RedirectToAction("List");
         }
     }
 }

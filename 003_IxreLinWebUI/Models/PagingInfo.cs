@@ -1,5 +1,3 @@
-using System;
-
 namespace IxreLin.WebUI.Models
 {
     public class PagingInfo
@@ -10,7 +8,7 @@ namespace IxreLin.WebUI.Models
 
         public int TotalPages
         {
-            get { return (int)Math.Ceiling((decimal)TotalItems / ItemsPerPage); }
+            get { return (TotalItems + ItemsPerPage - 1) / ItemsPerPage; }
         }
     }
 }

@@ -111,7 +111,6 @@ namespace System.Data.SqlServerCe
         public override bool Read() { return reader.Read(); }
         public override bool NextResult() { return reader.NextResult(); }
         public override void Close() { reader.Close(); }
-        public override DataTable GetSchemaTable() { return reader.GetSchemaTable(); }
         public override IEnumerator GetEnumerator() { return reader.GetEnumerator(); }
         public override string GetName(int ordinal) { return reader.GetName(ordinal); }
         public override int GetOrdinal(string name) { return reader.GetOrdinal(name); }

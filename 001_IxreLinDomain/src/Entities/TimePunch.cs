@@ -1,6 +1,7 @@
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
+using System.Web.Mvc;
 
 
 namespace IxreLin.Domain.Entities
@@ -13,6 +14,7 @@ namespace IxreLin.Domain.Entities
         /// so a new entry must carry zero.
         /// </summary>
         [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert)]
+        [HiddenInput(DisplayValue = false)]
         public int TimePunchID { get; set; }
         
         [Column]
