@@ -38,18 +38,13 @@ namespace IxreLin.WebUI.Controllers
         // ID 0 opens the form for a new punch.
         public ViewResult Edit(int id)
         {
-            ViewData["Projects"] = timePunchesRepository.Projects.ToList();
-            return View(timePunchesRepository.TimePunches.FirstOrDefault(x => x.TimePunchID == id) ?? new TimePunch());
+            return EditForm(timePunchesRepository.TimePunches.FirstOrDefault(x => x.TimePunchID == id) ?? new TimePunch());
         }
 
         [HttpPost]
         public ActionResult Edit(TimePunch timePunch)
         {
-            if (!ModelState.IsValid)
-            {
-                ViewData["Projects"] = timePunchesRepository.Projects.ToList();
-                return View(timePunch);
-            }
+            if (!ModelState.IsValid) return EditForm(timePunch);
             timePunchesRepository.SaveTimePunch(timePunch);
             return RedirectToAction("List");
         }
@@ -59,6 +54,12 @@ namespace IxreLin.WebUI.Controllers
         {
             timePunchesRepository.DeleteTimePunch(timePunchesRepository.TimePunches.First(x => x.TimePunchID == id));
             return RedirectToAction("List");
+        }
+
+        private ViewResult EditForm(TimePunch timePunch)
+        {
+            ViewData["Projects"] = timePunchesRepository.Projects.ToList();
+            return View(timePunch);
         }
     }
 }
